@@ -1,0 +1,10 @@
+namespace SoldeTro.Data.Entity
+{
+    public abstract class EntityBase
+    {
+        protected EntityBase()
+        {
+            
+        }
+    }
+}

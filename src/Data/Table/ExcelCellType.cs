@@ -1,0 +1,8 @@
+namespace SoldeTro.Excel
+{
+    public enum ExcelCellType
+    {
+        General,
+        DateTime
+    }
+}

@@ -1,0 +1,12 @@
+namespace SoldeTro.Excel
+{
+    public enum LordalinWorksheetType
+    {
+        SeznamPrasnic,
+        Inseminace,
+        Porod,
+        Odstav,
+        TetovanaSelata
+    }
+
+}

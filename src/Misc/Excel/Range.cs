@@ -1,0 +1,33 @@
+using System;
+using System.Collections;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Security;
+
+namespace Microsoft.Office.Interop.Excel
+{
+    [ComImport]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    [Guid("00020846-0000-0000-C000-000000000046")]
+    [TypeIdentifier]
+    public interface Range : IEnumerable
+    {
+        [IndexerName("_Default")]
+        [DispId(0)]
+        object this[[In][Optional][MarshalAs(UnmanagedType.Struct)] object RowIndex, [In][Optional][MarshalAs(UnmanagedType.Struct)] object ColumnIndex] { [DispId(0)][return: MarshalAs(UnmanagedType.Struct)][MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)] get; [DispId(0)][param: In][param: Optional][param: MarshalAs(UnmanagedType.Struct)][MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)] set; }
+        [DispId(193)]
+        object NumberFormat { [DispId(193)][param: In][param: MarshalAs(UnmanagedType.Struct)][MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)] set; [DispId(193)][return: MarshalAs(UnmanagedType.Struct)][MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)] get; }
+
+        [SpecialName]
+        [DispId(6)]
+        [return: MarshalAs(UnmanagedType.Struct)]
+        [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
+        object get_Value([In][Optional][MarshalAs(UnmanagedType.Struct)] object RangeValueDataType);
+
+
+        [SpecialName]
+        [DispId(6)]
+        [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
+        void set_Value([In][Optional][MarshalAs(UnmanagedType.Struct)] object RangeValueDataType, [In][Optional][MarshalAs(UnmanagedType.Struct)] object p1);
+    }
+}
