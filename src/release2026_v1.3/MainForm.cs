@@ -1,5 +1,5 @@
 using Dapper;
-using Pragmatik.Helpers;
+using Dalroria.Helpers;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -9,7 +9,6 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using SoldeTro.Data.Dto.Pigmatic;
-using SoldeTro.Data.Entity.Pigmatic;
 using SoldeTro.Data.Entity.Valdeno;
 using SoldeTro.Data.Repository;
 using SoldeTro.Data.Repository.Pigmatic;
@@ -17,8 +16,6 @@ using SoldeTro.Data.Repository.Pigmatic.Sql;
 using SoldeTro.Data.Repository.Dalroria.Sql;
 using SoldeTro.Data.Repository.Sql;
 using SoldeTro.Excel;
-using SoldeTro.Helpers;
-using SoldeTro.Helpers.Extensions;
 using SoldeTro.Logs;
 
 namespace SoldeTro
@@ -225,7 +222,7 @@ namespace SoldeTro
 
         private void RefreshDbList()
         {
-            var repository = new PragmatikDatabaseFilesSqlRepository(Properties.Settings.Default.PragmatikConnectionString);
+            var repository = new DalroriaDatabaseFilesSqlRepository(Properties.Settings.Default.DalroriaConnectionString);
             cbDatabazePigmatic.DataSource = repository.GetAll().ToList();
 
             // restore selected index

@@ -6,7 +6,6 @@ namespace Microsoft.Office.Interop.Excel
 {
     [ComImport]
     [Guid("000208DA-0000-0000-C000-000000000046")]
-    [TypeIdentifier]
     public interface _Workbook
     {
         [DispId(277)]
