@@ -1,8 +1,8 @@
 #!/usr/bin/env bash
 # Starts SoldeTro against the stand-ins in stubs/: installs Mono and Xvfb when missing, builds,
-# starts the SQL Server stand-in on 127.0.0.1:1433, points the program's user settings at it
-# (in user.config, the only place Mono reads them from), runs the program with Mono and stops
-# the stand-in when the program exits.
+# puts the Excel stand-in beside SoldeTro.exe, starts the SQL Server stand-in on 127.0.0.1:1433,
+# points the program's user settings at both (in user.config, the only place Mono reads them from),
+# runs the program with Mono and stops the SQL Server stand-in when the program exits.
 set -e
 cd "$(dirname "$0")/.."
 root=$(pwd)
@@ -15,6 +15,7 @@ fi
 dotnet build SoldeTro.sln -nologo -v q
 
 exe="$root/src/bin/Debug/net48/SoldeTro.exe"
+cp stubs/ExcelStandIn/bin/Debug/net48/*.dll "$(dirname "$exe")/"
 port=1433
 
 dotnet stubs/SqlServerStandIn/bin/Debug/net10.0/SqlServerStandIn.dll "$port" &
@@ -37,6 +38,7 @@ server = "Data Source=127.0.0.1,%s;User ID=soldetro;Password=soldetro;" % port
 settings = {
     "DalroriaConnectionString": server + "Initial Catalog=Dalroria",
     "PigmaticConnectionString": server + "Initial Catalog={0}",
+    "ExcelApplicationType": "ExcelStandIn.Application, ExcelStandIn",
 }
 if os.path.exists(path):
     tree = ET.parse(path)

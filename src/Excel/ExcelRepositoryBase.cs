@@ -22,7 +22,9 @@ namespace SoldeTro.Excel
 
         protected ExcelRepositoryBase(string excelFileName)
         {
-            Type t = Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046"));
+            Type t = string.IsNullOrEmpty(Properties.Settings.Default.ExcelApplicationType)
+                ? Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046"))
+                : Type.GetType(Properties.Settings.Default.ExcelApplicationType, true);
             ExcelApplication = (Excel.Application)Activator.CreateInstance(t);
             Workbook = ExcelApplication.Workbooks.Open(excelFileName);
         }
@@ -69,7 +71,10 @@ namespace SoldeTro.Excel
         public void Dispose()
         {
             Workbook.Close();
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(Workbook);
+            if (System.Runtime.InteropServices.Marshal.IsComObject(Workbook))
+            {
+                System.Runtime.InteropServices.Marshal.ReleaseComObject(Workbook);
+            }
         }
 
         #endregion IDisposable implementation

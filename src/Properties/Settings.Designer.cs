@@ -145,5 +145,20 @@ namespace SoldeTro.Properties
                 this["LastTnCisloFarmyKod"] = value;
             }
         }
+
+        [System.Configuration.UserScopedSetting]
+        [System.Diagnostics.DebuggerNonUserCode]
+        [System.Configuration.DefaultSettingValue("")]
+        public string ExcelApplicationType
+        {
+            get
+            {
+                return ((string)(this["ExcelApplicationType"]));
+            }
+            set
+            {
+                this["ExcelApplicationType"] = value;
+            }
+        }
     }
 }

@@ -8,7 +8,7 @@ namespace SoldeTro.Tests
     [Collection("SQL Server stand-in")]
     public class MainFormTests
     {
-        private static MainForm ShowMainForm()
+        internal static MainForm ShowMainForm()
         {
             var form = new MainForm();
             form.Show();
@@ -16,7 +16,7 @@ namespace SoldeTro.Tests
             return form;
         }
 
-        private static T Find<T>(Form form, string name) where T : Control
+        internal static T Find<T>(Form form, string name) where T : Control
         {
             return (T)form.Controls.Find(name, true).Single();
         }
