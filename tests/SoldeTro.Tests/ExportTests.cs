@@ -12,9 +12,10 @@ namespace SoldeTro.Tests
     public class ExportTests
     {
         /// <summary>
-        /// Fills MainForm for the farm at the given list index and the year 2026, into a new folder, then presses "Spustit export".
+        /// Fills MainForm for the farm at the given list index and the year 2026 (or the one given day), into a new folder,
+        /// then presses "Spustit export".
         /// </summary>
-        private static string Export(string filterLinie, int farm, out string folder)
+        private static string Export(string filterLinie, int farm, out string folder, DateTime? day = null)
         {
             folder = Path.Combine(Path.GetTempPath(), "SoldeTro.Tests", Path.GetRandomFileName());
             Directory.CreateDirectory(folder);
@@ -24,8 +25,8 @@ namespace SoldeTro.Tests
                 Find<TextBox>(form, "tbExportniSoubor").Text = folder;
                 var farms = Find<ComboBox>(form, "cbDatabazePigmatic");
                 farms.SelectedIndex = farm;
-                Find<DateTimePicker>(form, "dtpExportFrom").Value = new DateTime(2026, 1, 1);
-                Find<DateTimePicker>(form, "dtpExportTo").Value = new DateTime(2026, 12, 31);
+                Find<DateTimePicker>(form, "dtpExportFrom").Value = day ?? new DateTime(2026, 1, 1);
+                Find<DateTimePicker>(form, "dtpExportTo").Value = day ?? new DateTime(2026, 12, 31);
                 Find<TextBox>(form, "tbTnCisloFarmy").Text = "123456";
                 Find<TextBox>(form, "tbTnCisloFarmyKod").Text = "CZ";
                 Find<TextBox>(form, "tbFiltrLinie").Text = filterLinie;
@@ -82,6 +83,19 @@ namespace SoldeTro.Tests
                     var sows = workbook.Worksheet("Seznam prasnic");
                     Assert.Equal(expected, new[] { 4, 5 }.Select(r => sows.Cell(r, 3).GetString()));
                 }
+            }
+        }
+
+        [Fact]
+        public void ExportReadsTheChosenFarmForWholeDays()
+        {
+            // Pigmatic_1 saved the weaning of CZ2001 on 2026-07-31 at 11:00
+            Export("", 1, out string folder, new DateTime(2026, 7, 31));
+
+            using (var workbook = new XLWorkbook(Path.Combine(folder, "20260731 CZ123456.xlsx")))
+            {
+                var weans = workbook.Worksheet("Odstav");
+                Assert.Equal(new[] { "CZ2001", "" }, new[] { 4, 5 }.Select(r => weans.Cell(r, 3).GetString()));
             }
         }
 
