@@ -65,7 +65,6 @@ namespace SqlServerStandIn
         private readonly NetworkStream _stream;
         private readonly string _dataFolder;
         private SqliteConnection _database;
-        private long _lastRowCount;
 
         public TdsSession(TcpClient client, string dataFolder)
         {
@@ -423,8 +422,8 @@ namespace SqlServerStandIn
                         {
                             if (reader.FieldCount > 0)
                             {
-                                WriteResult(results, reader);
-                                WriteDone(results, doneToken, DoneMore | DoneCount, _lastRowCount);
+                                int rowCount = WriteResult(results, reader);
+                                WriteDone(results, doneToken, DoneMore | DoneCount, rowCount);
                             }
                         }
                         while (reader.NextResult());
@@ -452,7 +451,7 @@ namespace SqlServerStandIn
             return reply.ToArray();
         }
 
-        private void WriteResult(Stream output, SqliteDataReader reader)
+        private static int WriteResult(Stream output, SqliteDataReader reader)
         {
             var rows = new List<object[]>();
             while (reader.Read())
@@ -461,7 +460,6 @@ namespace SqlServerStandIn
                 reader.GetValues(row);
                 rows.Add(row);
             }
-            _lastRowCount = rows.Count;
 
             var schema = reader.GetSchemaTable();
             var types = new ColumnType[reader.FieldCount];
@@ -504,6 +502,7 @@ namespace SqlServerStandIn
                     WriteValue(output, types[i], row[i]);
                 }
             }
+            return rows.Count;
         }
 
         private static ColumnType TypeFromDeclared(string declared)
