@@ -7,6 +7,7 @@ using System.Security;
 namespace Microsoft.Office.Interop.Excel
 {
     [ComImport]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     [Guid("000208D7-0000-0000-C000-000000000046")]
     public interface Sheets : IEnumerable
     {

@@ -8,6 +8,7 @@ using System.Security;
 namespace Microsoft.Office.Interop.Excel
 {
     [ComImport]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     [Guid("000208DB-0000-0000-C000-000000000046")]
     [DefaultMember("_Default")]
     public interface Workbooks : IEnumerable

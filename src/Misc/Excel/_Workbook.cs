@@ -5,6 +5,7 @@ using System.Security;
 namespace Microsoft.Office.Interop.Excel
 {
     [ComImport]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     [Guid("000208DA-0000-0000-C000-000000000046")]
     public interface _Workbook
     {
