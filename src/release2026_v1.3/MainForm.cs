@@ -91,127 +91,135 @@ namespace SoldeTro
         {
             btnStart.Enabled = false;
 
-            Log.I("Export zahájen.");
-
-            var from_dt = dtpExportFrom.Value.Date;
-            from_dt = new DateTime(from_dt.Year, from_dt.Month, from_dt.Day, 0, 0, 0);
-
-            var to_dt = dtpExportTo.Value.Date;
-            to_dt = new DateTime(to_dt.Year, to_dt.Month, to_dt.Day, 23, 59, 59);
-
-            // aktuálně zvolená databáze
-            var db = cbDatabazePigmatic.SelectedItem as DatabaseFilesEntity;
-
-            if (db == null)
-            {
-                throw new Exception("Invalid database selection.");
-            }
-
-            var databaseName = db.DatabaseName;
-            if (db.Suffix != null && db.Suffix != "0")
-            {
-                databaseName = databaseName + "_" + db.Suffix;
-            }
-
-            Log.I("Zvolená databáze: " + db.DatabaseName + "_" + db.Suffix + " (" + db.Description + ")");
-            Log.I("Rozsah exportu dat od: " + from_dt.ToShortDateString() + ", do: " + to_dt.Date.ToShortDateString());
-
-            // název výstupního fileu
-            var outputFileName = string.Format("{0:D4}{1:D2}{2:D2} {3}{4}.xlsx", to_dt.Year, to_dt.Month, to_dt.Day, tbTnCisloFarmyKod.Text, tbTnCisloFarmy.Text);
-
-            // cesta pro výstupní file
-            var outputFilePath = System.IO.Path.Combine(tbExportniSoubor.Text, outputFileName);
-            Log.I("Výstupní soubor: " + outputFilePath);
-
-            // pokud output file již existuje, zeptat se jestli chcete přepsat?
-            if (System.IO.File.Exists(outputFilePath))
-            {
-                Log.I("Pozor, výstupní soubor již existuje!");
-                var dlg = MessageBox.Show("Výstupní soubor již existuje, chcete jej přepsat?" +
-                    System.Environment.NewLine + System.Environment.NewLine + outputFilePath,
-                     "Přepsat existující soubor?", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2);
-                if (dlg == DialogResult.No)
-                {
-                    Log.I("Export přerušen, výstupní soubor nebude přepsán.");
-                    btnStart.Enabled = true;
-                    return;
-                }
-                Log.I("Potvrzeno přepsání výstupního souboru.");
-            }
-
-            // zkopírovat template file do cílového fileu
-            Log.I("Kopíruji šablonu do výstupního souboru.");
-            CopyTemplateToFile(outputFilePath);
-
-            Log.I("Otevírám výstupní soubor pro export dat.");
-            // otevřít file pro editaci pomocí sw open xml
-            using (LordalinExcelRepository excel = new LordalinExcelRepository(outputFilePath))
-            {
-                // filtr linie
-                // pozor jak je to v excelu se číslem linie začínající 0 - je mezi uvozovkami -> tzn. je to string a ne číslo
-                var filterLinie = (string.IsNullOrWhiteSpace(tbFiltrLinie.Text) ? null : tbFiltrLinie.Text.Split(';').Select(x => x.Trim()).ToArray());
-
-                // zapsat seznam zařazení ze zadaného období
-                Log.I("Exportuji data: Seznam zařazení / vyřazení.");
-                IEnumerable<SowDto> sows;
-                SowsSqlRepository sowsRepo = new SowsSqlRepository(GetPigmaticConnectionString(databaseName));
-                sows = sowsRepo.GetSowsList(from_dt, to_dt, filterLinie);
-                SowDto[] sowsList = sows as SowDto[] ?? sows.ToArray();
-                Log.I($"Počet záznamů: {sowsList.Length}");
-                excel.ApplySowList(tbTnCisloFarmy.Text, sowsList);
-
-                // zapsat inseminace prasnic ze zadaného období
-                Log.I("Exportuji data: Inseminace");
-                IEnumerable<InseminationDto> inseminations;
-                InseminationsSqlRepository inseminationsRepo = new InseminationsSqlRepository(GetPigmaticConnectionString(databaseName));
-                inseminations = inseminationsRepo.GetInseminationList(from_dt, to_dt, filterLinie);
-                InseminationDto[] inseminationList = inseminations as InseminationDto[] ?? inseminations.ToArray();
-                Log.I($"Počet záznamů: {inseminationList.Length}");
-                excel.ApplyInseminationList(tbTnCisloFarmy.Text, inseminationList);
-
-                // zapsat data o porodech
-                Log.I("Exportuji data: Porody");
-                IEnumerable<FarrowDto> farrows;
-                FarrowsSqlRepository farrowsRepo = new FarrowsSqlRepository(GetPigmaticConnectionString(databaseName));
-                farrows = farrowsRepo.GetFarrowList(from_dt, to_dt, filterLinie);
-                FarrowDto[] farrowList = farrows as FarrowDto[] ?? farrows.ToArray();
-                Log.I($"Počet záznamů: {farrowList.Length}");
-                excel.ApplyFarrowList(tbTnCisloFarmy.Text, farrowList);
-
-                // zapsat data o odstavech
-                Log.I("Exportuji data: Odstavy");
-                IEnumerable<WeanDto> weans;
-                WeanSqlRepository weanRepo = new WeanSqlRepository(GetPigmaticConnectionString(databaseName));
-                weans = weanRepo.GetWeanList(from_dt, to_dt, filterLinie);
-                WeanDto[] weanList = weans as WeanDto[] ?? weans.ToArray();
-                Log.I($"Počet záznamů: {weanList.Length}");
-                excel.ApplyWeanList(tbTnCisloFarmy.Text, weanList);
-
-                // zapsat data o tetování selat
-                Log.I("Exportuji data: Tetovaná selata");
-                IEnumerable<TattooedPigletDto> tataooedPiglets;
-                TattooedPigletsSqlRepository tattooedRepo = new TattooedPigletsSqlRepository(GetPigmaticConnectionString(databaseName));
-                tataooedPiglets = tattooedRepo.GetTatooedPigletList(from_dt, to_dt, filterLinie);
-                TattooedPigletDto[] tataooedPigletList = tataooedPiglets as TattooedPigletDto[] ?? tataooedPiglets.ToArray();
-                Log.I($"Počet záznamů: {tataooedPigletList.Length}");
-                excel.ApplyTattoedPigletList(tbTnCisloFarmy.Text, tataooedPigletList);
-
-                Log.I("Ukládám změny.");
-                excel.Save();
-            }
-
-            Log.I("Export dokončen.");
-            btnStart.Enabled = true;
-
             try
             {
-                // otevřít výstupní file ve file managerovi
-                string cmd = "/select, \"" + outputFilePath + "\"";
-                System.Diagnostics.Process.Start("explorer.exe", cmd);
+                Log.I("Export zahájen.");
+
+                var from_dt = dtpExportFrom.Value.Date;
+                from_dt = new DateTime(from_dt.Year, from_dt.Month, from_dt.Day, 0, 0, 0);
+
+                var to_dt = dtpExportTo.Value.Date;
+                to_dt = new DateTime(to_dt.Year, to_dt.Month, to_dt.Day, 23, 59, 59);
+
+                // aktuálně zvolená databáze
+                var db = cbDatabazePigmatic.SelectedItem as DatabaseFilesEntity;
+
+                if (db == null)
+                {
+                    throw new Exception("Invalid database selection.");
+                }
+
+                var databaseName = db.DatabaseName;
+                if (db.Suffix != null && db.Suffix != "0")
+                {
+                    databaseName = databaseName + "_" + db.Suffix;
+                }
+
+                Log.I("Zvolená databáze: " + db.DatabaseName + "_" + db.Suffix + " (" + db.Description + ")");
+                Log.I("Rozsah exportu dat od: " + from_dt.ToShortDateString() + ", do: " + to_dt.Date.ToShortDateString());
+
+                // název výstupního fileu
+                var outputFileName = string.Format("{0:D4}{1:D2}{2:D2} {3}{4}.xlsx", to_dt.Year, to_dt.Month, to_dt.Day, tbTnCisloFarmyKod.Text, tbTnCisloFarmy.Text);
+
+                // cesta pro výstupní file
+                var outputFilePath = System.IO.Path.Combine(tbExportniSoubor.Text, outputFileName);
+                Log.I("Výstupní soubor: " + outputFilePath);
+
+                // pokud output file již existuje, zeptat se jestli chcete přepsat?
+                if (System.IO.File.Exists(outputFilePath))
+                {
+                    Log.I("Pozor, výstupní soubor již existuje!");
+                    var dlg = MessageBox.Show("Výstupní soubor již existuje, chcete jej přepsat?" +
+                        System.Environment.NewLine + System.Environment.NewLine + outputFilePath,
+                         "Přepsat existující soubor?", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2);
+                    if (dlg == DialogResult.No)
+                    {
+                        Log.I("Export přerušen, výstupní soubor nebude přepsán.");
+                        btnStart.Enabled = true;
+                        return;
+                    }
+                    Log.I("Potvrzeno přepsání výstupního souboru.");
+                }
+
+                // zkopírovat template file do cílového fileu
+                Log.I("Kopíruji šablonu do výstupního souboru.");
+                CopyTemplateToFile(outputFilePath);
+
+                Log.I("Otevírám výstupní soubor pro export dat.");
+                // otevřít file pro editaci pomocí sw open xml
+                using (LordalinExcelRepository excel = new LordalinExcelRepository(outputFilePath))
+                {
+                    // filtr linie
+                    // pozor jak je to v excelu se číslem linie začínající 0 - je mezi uvozovkami -> tzn. je to string a ne číslo
+                    var filterLinie = (string.IsNullOrWhiteSpace(tbFiltrLinie.Text) ? null : tbFiltrLinie.Text.Split(';').Select(x => x.Trim()).ToArray());
+
+                    // zapsat seznam zařazení ze zadaného období
+                    Log.I("Exportuji data: Seznam zařazení / vyřazení.");
+                    IEnumerable<SowDto> sows;
+                    SowsSqlRepository sowsRepo = new SowsSqlRepository(GetPigmaticConnectionString(databaseName));
+                    sows = sowsRepo.GetSowsList(from_dt, to_dt, filterLinie);
+                    SowDto[] sowsList = sows as SowDto[] ?? sows.ToArray();
+                    Log.I($"Počet záznamů: {sowsList.Length}");
+                    excel.ApplySowList(tbTnCisloFarmy.Text, sowsList);
+
+                    // zapsat inseminace prasnic ze zadaného období
+                    Log.I("Exportuji data: Inseminace");
+                    IEnumerable<InseminationDto> inseminations;
+                    InseminationsSqlRepository inseminationsRepo = new InseminationsSqlRepository(GetPigmaticConnectionString(databaseName));
+                    inseminations = inseminationsRepo.GetInseminationList(from_dt, to_dt, filterLinie);
+                    InseminationDto[] inseminationList = inseminations as InseminationDto[] ?? inseminations.ToArray();
+                    Log.I($"Počet záznamů: {inseminationList.Length}");
+                    excel.ApplyInseminationList(tbTnCisloFarmy.Text, inseminationList);
+
+                    // zapsat data o porodech
+                    Log.I("Exportuji data: Porody");
+                    IEnumerable<FarrowDto> farrows;
+                    FarrowsSqlRepository farrowsRepo = new FarrowsSqlRepository(GetPigmaticConnectionString(databaseName));
+                    farrows = farrowsRepo.GetFarrowList(from_dt, to_dt, filterLinie);
+                    FarrowDto[] farrowList = farrows as FarrowDto[] ?? farrows.ToArray();
+                    Log.I($"Počet záznamů: {farrowList.Length}");
+                    excel.ApplyFarrowList(tbTnCisloFarmy.Text, farrowList);
+
+                    // zapsat data o odstavech
+                    Log.I("Exportuji data: Odstavy");
+                    IEnumerable<WeanDto> weans;
+                    WeanSqlRepository weanRepo = new WeanSqlRepository(GetPigmaticConnectionString(databaseName));
+                    weans = weanRepo.GetWeanList(from_dt, to_dt, filterLinie);
+                    WeanDto[] weanList = weans as WeanDto[] ?? weans.ToArray();
+                    Log.I($"Počet záznamů: {weanList.Length}");
+                    excel.ApplyWeanList(tbTnCisloFarmy.Text, weanList);
+
+                    // zapsat data o tetování selat
+                    Log.I("Exportuji data: Tetovaná selata");
+                    IEnumerable<TattooedPigletDto> tataooedPiglets;
+                    TattooedPigletsSqlRepository tattooedRepo = new TattooedPigletsSqlRepository(GetPigmaticConnectionString(databaseName));
+                    tataooedPiglets = tattooedRepo.GetTatooedPigletList(from_dt, to_dt, filterLinie);
+                    TattooedPigletDto[] tataooedPigletList = tataooedPiglets as TattooedPigletDto[] ?? tataooedPiglets.ToArray();
+                    Log.I($"Počet záznamů: {tataooedPigletList.Length}");
+                    excel.ApplyTattoedPigletList(tbTnCisloFarmy.Text, tataooedPigletList);
+
+                    Log.I("Ukládám změny.");
+                    excel.Save();
+                }
+
+                Log.I("Export dokončen.");
+                btnStart.Enabled = true;
+
+                try
+                {
+                    // otevřít výstupní file ve file managerovi
+                    string cmd = "/select, \"" + outputFilePath + "\"";
+                    System.Diagnostics.Process.Start("explorer.exe", cmd);
+                }
+                catch
+                {
+                    // ignorovat chybu při otevírání file manageru
+                }
             }
-            catch
+            catch (Exception ex)
             {
-                // ignorovat chybu při otevírání file manageru
+                Log.I("Export selhal: " + ex.Message);
+                btnStart.Enabled = true;
             }
         }
 

@@ -13,9 +13,9 @@ namespace SoldeTro.Tests
     {
         /// <summary>
         /// Fills MainForm for the farm at the given list index and the year 2026 (or the one given day), into a new folder,
-        /// then presses "Spustit export".
+        /// then presses "Spustit export" (as often as given).
         /// </summary>
-        private static string Export(string filterLinie, int farm, out string folder, DateTime? day = null)
+        private static string Export(string filterLinie, int farm, out string folder, DateTime? day = null, int presses = 1)
         {
             folder = Path.Combine(Path.GetTempPath(), "SoldeTro.Tests", Path.GetRandomFileName());
             Directory.CreateDirectory(folder);
@@ -31,7 +31,10 @@ namespace SoldeTro.Tests
                 Find<TextBox>(form, "tbTnCisloFarmyKod").Text = "CZ";
                 Find<TextBox>(form, "tbFiltrLinie").Text = filterLinie;
                 farms.SelectedIndex = farm; // a bound list takes -1 only the second time
-                Find<Button>(form, "btnStart").PerformClick();
+                for (int i = 0; i < presses; i++)
+                {
+                    Find<Button>(form, "btnStart").PerformClick();
+                }
                 return Find<TextBox>(form, "tbLog").Text;
             }
         }
@@ -100,12 +103,11 @@ namespace SoldeTro.Tests
         }
 
         [Fact]
-        public void ExportWithoutAFarmIsRefused()
+        public void ExportWithoutAFarmIsRefusedAndCanBeStartedAgain()
         {
-            string folder = null;
-            var error = Assert.Throws<Exception>(() => Export("", -1, out folder));
+            string log = Export("", -1, out string folder, presses: 2);
 
-            Assert.Equal("Invalid database selection.", error.Message);
+            Assert.Equal(2, log.Split('\n').Count(line => line.Contains("Export selhal: Invalid database selection.")));
             Assert.Empty(Directory.GetFiles(folder));
         }
     }
