@@ -75,6 +75,11 @@ namespace SoldeTro.Excel
             {
                 System.Runtime.InteropServices.Marshal.ReleaseComObject(Workbook);
             }
+            ExcelApplication.Quit();
+            if (System.Runtime.InteropServices.Marshal.IsComObject(ExcelApplication))
+            {
+                System.Runtime.InteropServices.Marshal.ReleaseComObject(ExcelApplication);
+            }
         }
 
         #endregion IDisposable implementation

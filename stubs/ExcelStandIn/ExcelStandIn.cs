@@ -13,6 +13,13 @@ namespace ExcelStandIn
     public class Application : Excel.Application
     {
         public Excel.Workbooks Workbooks { get; } = new Workbooks();
+
+        /// <summary>
+        /// Excel ends its process here; the stand-in runs inside the program, so there is nothing to end.
+        /// </summary>
+        public void Quit()
+        {
+        }
     }
 
     public class Workbooks : Excel.Workbooks

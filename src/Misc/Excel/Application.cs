@@ -10,5 +10,8 @@ namespace Microsoft.Office.Interop.Excel
     {
         [DispId(572)]
         Workbooks Workbooks { [DispId(572)][return: MarshalAs(UnmanagedType.Interface)][MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(302)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void Quit();
     }
 }
