@@ -58,12 +58,12 @@ namespace SoldeTro.Data.Repository.Pigmatic.Sql
 "  D.Saved as DatumZadani," +
 "  S.TatooNumber as CisloTetovani," +
 "  R.RegNumber as CisloUsniZnamky," +
-"  '' as DatumZarazeni," +
+"  NULL as DatumZarazeni," +
 "  N.LongName as Linie," +
 "  E2.EventDate as DatumNarozeni," +
 "  R4.RegNumber as CisloTetovaniOtce," +
 "  R3.RegNumber as CisloTetovaniMatky," +
-"  dbo.IS_Today_In_This_Period(E.EventDate,  S.DateRemove) as Pritomna," +
+"  dbo.IS_Today_In_This_Period(E.EventDate, NULL, S.DateRemove) as Pritomna," +
 "  NULL as DatumZadaniVyrazeni," +
 "  S.DateRemove AS DatumVyrazeni" +
 " FROM" +
