@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using SoldeTro.Excel;
+using Dalroria.Helpers;
 
 namespace SoldeTro
 {
@@ -20,7 +21,7 @@ namespace SoldeTro
         public TestLinie()
         {
             InitializeComponent();
-            Dalroria.Helpers.WinFormExtensions.DisableRoundedCorners(this);
+            this.DisableRoundedCorners();
         }
 
         #region Event handlers
