@@ -26,7 +26,7 @@ namespace SoldeTro
 
         #region Event handlers
         
-private void txtOtec_TextChanged(object sender, EventArgs e)
+        private void txtOtec_TextChanged(object sender, EventArgs e)
         {
 
         }
