@@ -191,12 +191,12 @@ namespace SoldeTro
 
                     // zapsat data o tetování selat
                     Log.I("Exportuji data: Tetovaná selata");
-                    IEnumerable<TattooedPigletDto> tataooedPiglets;
+                    IEnumerable<TattooedPigletDto> tattooedPiglets;
                     TattooedPigletsSqlRepository tattooedRepo = new TattooedPigletsSqlRepository(GetPigmaticConnectionString(databaseName));
-                    tataooedPiglets = tattooedRepo.GetTatooedPigletList(from_dt, to_dt, filterLinie);
-                    TattooedPigletDto[] tataooedPigletList = tataooedPiglets as TattooedPigletDto[] ?? tataooedPiglets.ToArray();
-                    Log.I($"Počet záznamů: {tataooedPigletList.Length}");
-                    excel.ApplyTattoedPigletList(tbTnCisloFarmy.Text, tataooedPigletList);
+                    tattooedPiglets = tattooedRepo.GetTattooedPigletList(from_dt, to_dt, filterLinie);
+                    TattooedPigletDto[] tattooedPigletList = tattooedPiglets as TattooedPigletDto[] ?? tattooedPiglets.ToArray();
+                    Log.I($"Počet záznamů: {tattooedPigletList.Length}");
+                    excel.ApplyTattooedPigletList(tbTnCisloFarmy.Text, tattooedPigletList);
 
                     Log.I("Ukládám změny.");
                     excel.Save();

@@ -187,26 +187,26 @@ namespace SoldeTro.Excel
             }
         }
 
-        public void ApplyTattoedPigletList(string cisloFarmy, IEnumerable<TattooedPigletDto> tattoedPigletList)
+        public void ApplyTattooedPigletList(string cisloFarmy, IEnumerable<TattooedPigletDto> tattooedPigletList)
         {
             Excel.Worksheet worksheet = GetLordalinWorksheet(LordalinWorksheetType.TetovanaSelata);
             int rowIndex = 4;
-            foreach (var tattoedPiglet in tattoedPigletList)
+            foreach (var tattooedPiglet in tattooedPigletList)
             {
                 SetCellType(worksheet.Cells, rowIndex, 2, ExcelCellType.General);
                 SetCellType(worksheet.Cells, rowIndex, 3, ExcelCellType.General);
                 SetCellType(worksheet.Cells, rowIndex, 7, ExcelCellType.DateTime);
                 SetCellValues(worksheet.Cells, rowIndex, 1, new object[] 
                 {
-                    tattoedPiglet.DatumZadani.Date,      //DatumZadani
+                    tattooedPiglet.DatumZadani.Date,      //DatumZadani
                     cisloFarmy,                 //Cislo farmy
-                    tattoedPiglet.CisloTetovani, //Cislo_tetovani
-                    tattoedPiglet.CisloUsniZnamky,//Cislo_usni_znamky 
-                    GetLinie(tattoedPiglet.LinieOtce, tattoedPiglet.LinieMatky),//Linie
+                    tattooedPiglet.CisloTetovani, //Cislo_tetovani
+                    tattooedPiglet.CisloUsniZnamky,//Cislo_usni_znamky 
+                    GetLinie(tattooedPiglet.LinieOtce, tattooedPiglet.LinieMatky),//Linie
                     "S",
-                    tattoedPiglet.DatumNarozeni.Date,    //DatumNarozeni
-                    tattoedPiglet.PocetTetovanychSelat,//PocetTetovanychSelat
-                    tattoedPiglet.PrvniCisloTetovani,//PrvniCisloTetovani
+                    tattooedPiglet.DatumNarozeni.Date,    //DatumNarozeni
+                    tattooedPiglet.PocetTetovanychSelat,//PocetTetovanychSelat
+                    tattooedPiglet.PrvniCisloTetovani,//PrvniCisloTetovani
                 });
                 rowIndex++;
             }

@@ -11,7 +11,7 @@ namespace SoldeTro.Data.Repository.Pigmatic.Sql
 {
     public class TattooedPigletsSqlRepository : SqlRepositoryBase
     {
-        const string TatooedPiglets =
+        const string TattooedPiglets =
 " SELECT "+
 "   D.Saved as DatumZadani,"+
 "   S.TatooNumber as CisloTetovani,"+
@@ -57,12 +57,12 @@ namespace SoldeTro.Data.Repository.Pigmatic.Sql
 
 		}
 
-        public IEnumerable<TattooedPigletDto> GetTatooedPigletList(DateTime from, DateTime to, string[] lineNumber)
+        public IEnumerable<TattooedPigletDto> GetTattooedPigletList(DateTime from, DateTime to, string[] lineNumber)
 		{
 			using (var c = GetOpenConnection())
 			{
                 var result = c.Query<TattooedPigletDto>(
-                    TatooedPiglets, 
+                    TattooedPiglets, 
                     new { FromDate = from, ToDate = to, LineNumber = lineNumber, IgnoreLineNumber = lineNumber == null });
 				return result;
 			}
