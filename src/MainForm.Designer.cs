@@ -26,7 +26,7 @@ namespace SoldeTro
             this.dtpExportTo = new System.Windows.Forms.DateTimePicker();
             this.lbExportFrom = new System.Windows.Forms.Label();
             this.dtpExportFrom = new System.Windows.Forms.DateTimePicker();
-            this.label1 = new System.Windows.Forms.Label();
+            this.lbDatabazePigmatic = new System.Windows.Forms.Label();
             this.cbDatabazePigmatic = new System.Windows.Forms.ComboBox();
             this.labExportniSoubor = new System.Windows.Forms.Label();
             this.btnVybratExportniSoubor = new System.Windows.Forms.Button();
@@ -57,7 +57,7 @@ namespace SoldeTro
             this.panelParametry.Controls.Add(this.dtpExportTo);
             this.panelParametry.Controls.Add(this.lbExportFrom);
             this.panelParametry.Controls.Add(this.dtpExportFrom);
-            this.panelParametry.Controls.Add(this.label1);
+            this.panelParametry.Controls.Add(this.lbDatabazePigmatic);
             this.panelParametry.Controls.Add(this.labExportniSoubor);
             this.panelParametry.Controls.Add(this.btnVybratExportniSoubor);
             this.panelParametry.Controls.Add(this.tbExportniSoubor);
@@ -163,15 +163,15 @@ namespace SoldeTro
             this.dtpExportFrom.Size = new System.Drawing.Size(140, 28);
             this.dtpExportFrom.TabIndex = 4;
             // 
-            // label1
+            // lbDatabazePigmatic
             // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(5, 56);
-            this.label1.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(164, 20);
-            this.label1.TabIndex = 13;
-            this.label1.Text = "Databáze PIGMATIC:";
+            this.lbDatabazePigmatic.AutoSize = true;
+            this.lbDatabazePigmatic.Location = new System.Drawing.Point(5, 56);
+            this.lbDatabazePigmatic.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.lbDatabazePigmatic.Name = "lbDatabazePigmatic";
+            this.lbDatabazePigmatic.Size = new System.Drawing.Size(164, 20);
+            this.lbDatabazePigmatic.TabIndex = 13;
+            this.lbDatabazePigmatic.Text = "Databáze PIGMATIC:";
             // 
             // cbDatabazePigmatic
             // 
@@ -329,7 +329,7 @@ namespace SoldeTro
         }
 
         private System.Windows.Forms.Panel panelParametry;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label lbDatabazePigmatic;
         private System.Windows.Forms.ComboBox cbDatabazePigmatic;
         private System.Windows.Forms.Label labExportniSoubor;
         private System.Windows.Forms.Button btnVybratExportniSoubor;

@@ -11,11 +11,11 @@ namespace SoldeTro
     {
         private IContainer components = null;
         private Button btnTest;
-        private Label label1;
+        private Label lbOtec;
         private TextBox txtOtec;
-        private Label label2;
+        private Label lbMatka;
         private TextBox txtMatka;
-        private Label label3;
+        private Label lbResult;
         private TextBox txtResult;
 
         public TestLinie()
@@ -54,11 +54,11 @@ namespace SoldeTro
         private void InitializeComponent()
         {
             this.btnTest = new System.Windows.Forms.Button();
-            this.label1 = new System.Windows.Forms.Label();
+            this.lbOtec = new System.Windows.Forms.Label();
             this.txtOtec = new System.Windows.Forms.TextBox();
-            this.label2 = new System.Windows.Forms.Label();
+            this.lbMatka = new System.Windows.Forms.Label();
             this.txtMatka = new System.Windows.Forms.TextBox();
-            this.label3 = new System.Windows.Forms.Label();
+            this.lbResult = new System.Windows.Forms.Label();
             this.txtResult = new System.Windows.Forms.TextBox();
             this.SuspendLayout();
             // 
@@ -74,15 +74,15 @@ namespace SoldeTro
             this.btnTest.UseVisualStyleBackColor = true;
             this.btnTest.Click += new System.EventHandler(this.btnTest_Click);
             // 
-            // label1
+            // lbOtec
             // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(20, 20);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(81, 20);
-            this.label1.TabIndex = 1;
-            this.label1.Text = "Linie otce:";
-            this.label1.TextAlign = System.Drawing.ContentAlignment.TopCenter;
+            this.lbOtec.AutoSize = true;
+            this.lbOtec.Location = new System.Drawing.Point(20, 20);
+            this.lbOtec.Name = "lbOtec";
+            this.lbOtec.Size = new System.Drawing.Size(81, 20);
+            this.lbOtec.TabIndex = 1;
+            this.lbOtec.Text = "Linie otce:";
+            this.lbOtec.TextAlign = System.Drawing.ContentAlignment.TopCenter;
             // 
             // txtOtec
             // 
@@ -95,15 +95,15 @@ namespace SoldeTro
             this.txtOtec.Text = "TZZZZ";
             this.txtOtec.TextChanged += new System.EventHandler(this.txtOtec_TextChanged);
             // 
-            // label2
+            // lbMatka
             // 
-            this.label2.AutoSize = true;
-            this.label2.Location = new System.Drawing.Point(20, 52);
-            this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(92, 20);
-            this.label2.TabIndex = 1;
-            this.label2.Text = "Linie matky:";
-            this.label2.TextAlign = System.Drawing.ContentAlignment.TopCenter;
+            this.lbMatka.AutoSize = true;
+            this.lbMatka.Location = new System.Drawing.Point(20, 52);
+            this.lbMatka.Name = "lbMatka";
+            this.lbMatka.Size = new System.Drawing.Size(92, 20);
+            this.lbMatka.TabIndex = 1;
+            this.lbMatka.Text = "Linie matky:";
+            this.lbMatka.TextAlign = System.Drawing.ContentAlignment.TopCenter;
             // 
             // txtMatka
             // 
@@ -116,15 +116,15 @@ namespace SoldeTro
             this.txtMatka.Text = "TAAAA";
             this.txtMatka.TextChanged += new System.EventHandler(this.txtOtec_TextChanged);
             // 
-            // label3
+            // lbResult
             // 
-            this.label3.AutoSize = true;
-            this.label3.Location = new System.Drawing.Point(328, 38);
-            this.label3.Name = "label3";
-            this.label3.Size = new System.Drawing.Size(109, 20);
-            this.label3.TabIndex = 1;
-            this.label3.Text = "Výsledná linie:";
-            this.label3.TextAlign = System.Drawing.ContentAlignment.TopCenter;
+            this.lbResult.AutoSize = true;
+            this.lbResult.Location = new System.Drawing.Point(328, 38);
+            this.lbResult.Name = "lbResult";
+            this.lbResult.Size = new System.Drawing.Size(109, 20);
+            this.lbResult.TabIndex = 1;
+            this.lbResult.Text = "Výsledná linie:";
+            this.lbResult.TextAlign = System.Drawing.ContentAlignment.TopCenter;
             // 
             // txtResult
             // 
@@ -144,9 +144,9 @@ namespace SoldeTro
             this.Controls.Add(this.txtMatka);
             this.Controls.Add(this.txtResult);
             this.Controls.Add(this.txtOtec);
-            this.Controls.Add(this.label3);
-            this.Controls.Add(this.label2);
-            this.Controls.Add(this.label1);
+            this.Controls.Add(this.lbResult);
+            this.Controls.Add(this.lbMatka);
+            this.Controls.Add(this.lbOtec);
             this.Controls.Add(this.btnTest);
             this.MaximizeBox = false;
             this.MinimizeBox = false;
