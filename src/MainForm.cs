@@ -155,45 +155,40 @@ namespace SoldeTro
 
                     // zapsat seznam zařazení ze zadaného období
                     Log.I("Exportuji data: Seznam zařazení / vyřazení.");
-                    IEnumerable<SowDto> sows;
                     SowsSqlRepository sowsRepo = new SowsSqlRepository(GetPigmaticConnectionString(databaseName));
-                    sows = sowsRepo.GetSowsList(from_dt, to_dt, filterLinie);
+                    IEnumerable<SowDto> sows = sowsRepo.GetSowsList(from_dt, to_dt, filterLinie);
                     SowDto[] sowsList = sows as SowDto[] ?? sows.ToArray();
                     Log.I($"Počet záznamů: {sowsList.Length}");
                     excel.ApplySowList(tbTnCisloFarmy.Text, sowsList);
 
                     // zapsat inseminace prasnic ze zadaného období
                     Log.I("Exportuji data: Inseminace");
-                    IEnumerable<InseminationDto> inseminations;
                     InseminationsSqlRepository inseminationsRepo = new InseminationsSqlRepository(GetPigmaticConnectionString(databaseName));
-                    inseminations = inseminationsRepo.GetInseminationList(from_dt, to_dt, filterLinie);
+                    IEnumerable<InseminationDto> inseminations = inseminationsRepo.GetInseminationList(from_dt, to_dt, filterLinie);
                     InseminationDto[] inseminationList = inseminations as InseminationDto[] ?? inseminations.ToArray();
                     Log.I($"Počet záznamů: {inseminationList.Length}");
                     excel.ApplyInseminationList(tbTnCisloFarmy.Text, inseminationList);
 
                     // zapsat data o porodech
                     Log.I("Exportuji data: Porody");
-                    IEnumerable<FarrowDto> farrows;
                     FarrowsSqlRepository farrowsRepo = new FarrowsSqlRepository(GetPigmaticConnectionString(databaseName));
-                    farrows = farrowsRepo.GetFarrowList(from_dt, to_dt, filterLinie);
+                    IEnumerable<FarrowDto> farrows = farrowsRepo.GetFarrowList(from_dt, to_dt, filterLinie);
                     FarrowDto[] farrowList = farrows as FarrowDto[] ?? farrows.ToArray();
                     Log.I($"Počet záznamů: {farrowList.Length}");
                     excel.ApplyFarrowList(tbTnCisloFarmy.Text, farrowList);
 
                     // zapsat data o odstavech
                     Log.I("Exportuji data: Odstavy");
-                    IEnumerable<WeanDto> weans;
                     WeanSqlRepository weanRepo = new WeanSqlRepository(GetPigmaticConnectionString(databaseName));
-                    weans = weanRepo.GetWeanList(from_dt, to_dt, filterLinie);
+                    IEnumerable<WeanDto> weans = weanRepo.GetWeanList(from_dt, to_dt, filterLinie);
                     WeanDto[] weanList = weans as WeanDto[] ?? weans.ToArray();
                     Log.I($"Počet záznamů: {weanList.Length}");
                     excel.ApplyWeanList(tbTnCisloFarmy.Text, weanList);
 
                     // zapsat data o tetování selat
                     Log.I("Exportuji data: Tetovaná selata");
-                    IEnumerable<TattooedPigletDto> tattooedPiglets;
                     TattooedPigletsSqlRepository tattooedRepo = new TattooedPigletsSqlRepository(GetPigmaticConnectionString(databaseName));
-                    tattooedPiglets = tattooedRepo.GetTattooedPigletList(from_dt, to_dt, filterLinie);
+                    IEnumerable<TattooedPigletDto> tattooedPiglets = tattooedRepo.GetTattooedPigletList(from_dt, to_dt, filterLinie);
                     TattooedPigletDto[] tattooedPigletList = tattooedPiglets as TattooedPigletDto[] ?? tattooedPiglets.ToArray();
                     Log.I($"Počet záznamů: {tattooedPigletList.Length}");
                     excel.ApplyTattooedPigletList(tbTnCisloFarmy.Text, tattooedPigletList);
