@@ -118,14 +118,14 @@ namespace SoldeTro
                 Log.I("Zvolená databáze: " + db.DatabaseName + "_" + db.Suffix + " (" + db.Description + ")");
                 Log.I("Rozsah exportu dat od: " + from_dt.ToShortDateString() + ", do: " + to_dt.Date.ToShortDateString());
 
-                // název výstupního fileu
+                // název výstupního souboru
                 var outputFileName = string.Format("{0:D4}{1:D2}{2:D2} {3}{4}.xlsx", to_dt.Year, to_dt.Month, to_dt.Day, tbTnCisloFarmyKod.Text, tbTnCisloFarmy.Text);
 
-                // cesta pro výstupní file
+                // cesta pro výstupní soubor
                 var outputFilePath = System.IO.Path.Combine(tbExportniSoubor.Text, outputFileName);
                 Log.I("Výstupní soubor: " + outputFilePath);
 
-                // pokud output file již existuje, zeptat se jestli chcete přepsat?
+                // pokud výstupní soubor již existuje, zeptat se jestli chcete přepsat?
                 if (System.IO.File.Exists(outputFilePath))
                 {
                     Log.I("Pozor, výstupní soubor již existuje!");
@@ -141,12 +141,12 @@ namespace SoldeTro
                     Log.I("Potvrzeno přepsání výstupního souboru.");
                 }
 
-                // zkopírovat template file do cílového fileu
+                // zkopírovat šablonu do cílového souboru
                 Log.I("Kopíruji šablonu do výstupního souboru.");
                 CopyTemplateToFile(outputFilePath);
 
                 Log.I("Otevírám výstupní soubor pro export dat.");
-                // otevřít file pro editaci pomocí sw open xml
+                // otevřít soubor pro editaci pomocí sw open xml
                 using (LordalinExcelRepository excel = new LordalinExcelRepository(outputFilePath))
                 {
                     // filtr linie
@@ -202,7 +202,7 @@ namespace SoldeTro
 
                 try
                 {
-                    // otevřít výstupní file ve file managerovi
+                    // otevřít výstupní soubor ve file managerovi
                     string cmd = "/select, \"" + outputFilePath + "\"";
                     System.Diagnostics.Process.Start("explorer.exe", cmd);
                 }
