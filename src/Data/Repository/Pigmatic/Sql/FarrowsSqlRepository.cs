@@ -13,7 +13,7 @@ namespace SoldeTro.Data.Repository.Pigmatic.Sql
 
         }
 
-        public IEnumerable<FarrowDto> GetFarrowList(DateTime @from, DateTime to, string[] lineNumber)
+        public IEnumerable<FarrowDto> GetFarrowList(DateTime from, DateTime to, string[] lineNumber)
         {
             using (var con = GetOpenConnection())
             {

@@ -14,7 +14,7 @@ namespace SoldeTro.Data.Repository.Pigmatic.Sql
 
         }
 
-        public IEnumerable<InseminationDto> GetInseminationList(DateTime @from, DateTime to, string[] lineNumber)
+        public IEnumerable<InseminationDto> GetInseminationList(DateTime from, DateTime to, string[] lineNumber)
         {
             using (var con = GetOpenConnection())
             {

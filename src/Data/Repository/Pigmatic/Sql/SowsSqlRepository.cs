@@ -13,7 +13,7 @@ namespace SoldeTro.Data.Repository.Pigmatic.Sql
            
         }
 
-        public IEnumerable<SowDto> GetSowsList(DateTime @from, DateTime to, string[] lineNumber)
+        public IEnumerable<SowDto> GetSowsList(DateTime from, DateTime to, string[] lineNumber)
         {
             using (var con = GetOpenConnection())
             {
