@@ -242,8 +242,10 @@ namespace SoldeTro
 
         private void btnTest_Click(object sender, EventArgs e)
         {
-            TestLinie form = new TestLinie();
-            form.ShowDialog(this);
+            using (TestLinie form = new TestLinie())
+            {
+                form.ShowDialog(this);
+            }
         }
     }
 }

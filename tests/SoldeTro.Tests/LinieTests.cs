@@ -1,3 +1,5 @@
+using System;
+using System.Linq;
 using System.Windows.Forms;
 using SoldeTro.Excel;
 using Xunit;
@@ -6,6 +8,7 @@ using Xunit;
 
 namespace SoldeTro.Tests
 {
+    [Collection("SQL Server stand-in")]
     public class LinieTests
     {
         [Fact]
@@ -19,6 +22,36 @@ namespace SoldeTro.Tests
                 ((Button)form.Controls["btnTest"]).PerformClick();
 
                 Assert.Equal("TZZAX", form.Controls["txtResult"].Text);
+            }
+        }
+
+        [Fact]
+        public void TestButtonReleasesTheDialogOnceItIsClosed()
+        {
+            using (var form = MainFormTests.ShowMainForm())
+            {
+                TestLinie dialog = null;
+                EventHandler closeDialog = (s, e) =>
+                {
+                    var shown = Application.OpenForms.OfType<TestLinie>().SingleOrDefault();
+                    if (shown != null)
+                    {
+                        dialog = shown;
+                        shown.Close();
+                    }
+                };
+                Application.Idle += closeDialog;
+                try
+                {
+                    MainFormTests.Find<Button>(form, "btnTest").PerformClick();
+                }
+                finally
+                {
+                    Application.Idle -= closeDialog;
+                }
+
+                Assert.NotNull(dialog);
+                Assert.True(dialog.IsDisposed);
             }
         }
 
